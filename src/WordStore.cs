@@ -27,7 +27,6 @@ namespace AjaxWcf
             ResponseFormat = WebMessageFormat.Json,
             UriTemplate = "addWord/{word}")]
         [OperationContract]
-
         public void AddWord(string word)
         {
             lock (mData)
